@@ -1,0 +1,6 @@
+global using System;
+global using System.Threading.Tasks;
+global using Newtonsoft.Json;
+global using Newtonsoft.Json.Converters;
+global using System.Collections.Generic;
+global using ACL.API;
