@@ -4,3 +4,4 @@ global using Newtonsoft.Json;
 global using Newtonsoft.Json.Converters;
 global using System.Collections.Generic;
 global using ACL.API;
+global using ACL.API.JsonApiClient;
