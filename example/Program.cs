@@ -1,4 +1,4 @@
-// Sends two manifest jumps, two web shop tickets and one VShortCut project to the server given as first argument.
+// Sends two manifest jumps, two web shop tickets and one VShortCut project to the server named as first argument.
 using System;
 using GarreMex.AccountingApi;
 
@@ -9,20 +9,19 @@ var bob = new RetailCustomer("Bob", "Ray", "bob@example.com");
 
 Console.WriteLine(await client.PutManifestJumpsAsync("key", "machine-1", new[]
 {
-    new ManifestJump(Guid.NewGuid(), Guid.NewGuid(), ann, "Dropzone A", now, "L1"),
-    new ManifestJump(Guid.NewGuid(), Guid.NewGuid(), bob, "Dropzone A", now, "L2")
+    new ManifestJump(Guid.NewGuid(), Guid.NewGuid(), ann, "North", now, "L1"),
+    new ManifestJump(Guid.NewGuid(), Guid.NewGuid(), bob, "North", now, "L2")
 }));
 Console.WriteLine(await client.PutWebShopTicketsAsync("key", "machine-1", new[]
 {
-    new WebShopTicket(Guid.NewGuid(), ann, "Dropzone A", now),
-    new WebShopTicket(Guid.NewGuid(), bob, "Dropzone B", now.AddDays(1))
+    new WebShopTicket(Guid.NewGuid(), ann, "North", now),
+    new WebShopTicket(Guid.NewGuid(), bob, "South", now.AddDays(1))
 }));
 Console.WriteLine(await client.PutVShortCutProjects("key", "machine-1", new[]
 {
-    new VShortCutProject(Guid.NewGuid(), null, "5.2", now, "Tandem", "Ann Lee", "Ann", "Lee", "ann@example.com",
-        null, null, null, "Joe", null, "Cam 1", "Default", null, null, "en", true, false, true, true,
-        IncludeState.Yes, IncludeState.Add, IncludeState.No, IncludeState.Ask, OutputMedium.Cloud, PayMode.Cut,
-        new[]
+    new VShortCutProject(Guid.NewGuid(), null, "5.2", now, "Tandem", "Ann Lee", "Ann", "Lee", null, null, null, null,
+        "Joe", null, "Cam 1", null, null, null, "en", true, false, true, true, IncludeState.Yes, IncludeState.Add,
+        IncludeState.No, IncludeState.Ask, OutputMedium.Cloud, PayMode.Cut, new[]
         {
             new VShortCutJob("NTSC", now, true, false, IncludeState.Yes, IncludeState.Encrypt, IncludeState.No,
                 IncludeState.Ask, IncludeState.No, OutputMedium.USB, PayMode.Marked),

@@ -15,9 +15,6 @@ namespace GarreMex.AccountingServer;
 /// </summary>
 public static class Program
 {
-    /// <summary>
-    ///     受け付けるパスの種類
-    /// </summary>
     private static readonly string[] Kinds = { "manifest", "web_shop", "vshortcut" };
 
 
@@ -42,12 +39,11 @@ public static class Program
         var listener = new HttpListener();
         listener.Prefixes.Add(prefix);
         listener.Start();
-        var root = new Uri(prefix).AbsolutePath;
         Task.Run(async () =>
         {
             while (listener.IsListening)
             {
-                Handle(await listener.GetContextAsync(), root);
+                Handle(await listener.GetContextAsync());
             }
         });
         return listener;
@@ -58,15 +54,14 @@ public static class Program
     ///     一つのリクエストに答えます
     /// </summary>
     /// <param name="context">リクエストの文脈</param>
-    /// <param name="root">プレフィックスのパス</param>
-    private static void Handle(HttpListenerContext context, string root)
+    private static void Handle(HttpListenerContext context)
     {
         var request = context.Request;
-        var path = request.Url!.AbsolutePath[root.Length..];
-        var kind = path.StartsWith("api/") ? path[4..] : "";
+        var path = request.Url!.AbsolutePath;
+        var kind = path.StartsWith("/api/") ? path[5..] : "";
         if (request.HttpMethod != "PUT" || Array.IndexOf(Kinds, kind) < 0)
         {
-            Answer(context, 404, "");
+            Answer(context, 404);
             return;
         }
 
@@ -83,7 +78,7 @@ public static class Program
         if (string.IsNullOrEmpty(request.QueryString["api_key"]) || string.IsNullOrEmpty(machineID)
             || message?["Data"] is not JArray records)
         {
-            Answer(context, 400, "");
+            Answer(context, 400);
             return;
         }
 
@@ -104,7 +99,7 @@ public static class Program
     /// <param name="context">リクエストの文脈</param>
     /// <param name="status">HTTPの状態</param>
     /// <param name="body">本文</param>
-    private static void Answer(HttpListenerContext context, int status, string body)
+    private static void Answer(HttpListenerContext context, int status, string body = "")
     {
         context.Response.StatusCode = status;
         context.Response.ContentType = "application/json";
